@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AxOCR
@@ -45,7 +46,8 @@ namespace AxOCR
         public string DoOCR()
         {
             // The library: blocks split by blank lines, the character on the first line, then its rows.
-            string[] glyphs = File.ReadAllText(ChsFile).Replace("\r", "").Split(new[] { "\n\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[][] glyphs = File.ReadAllText(ChsFile).Replace("\r", "").Split(new[] { "\n\n" }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(block => block.Trim('\n').Split('\n')).ToArray();
             Picture = new Bitmap(new MemoryStream(File.ReadAllBytes(PictureFile)));
             Rectangle roi = Rectangle.Intersect(new Rectangle(ROIBoxLeft, ROIBoxTop, ROIBoxWidth, ROIBoxHeight), new Rectangle(Point.Empty, Picture.Size));
 
@@ -89,18 +91,18 @@ namespace AxOCR
                         continue;
                     string found = "";
                     double ratio = (double)r.Width / r.Height;
-                    foreach (string glyph in glyphs)
+                    foreach (string[] g in glyphs)
                     {
-                        string[] g = glyph.Trim('\n').Split('\n');
                         int gw = g[1].Length, gh = g.Length - 1, agree = 0;
                         if (Math.Abs((double)gw / gh - ratio) > ratio * ToleRate / 100) continue;
                         for (int i = 0; i < r.Width; i++)
                             for (int j = 0; j < r.Height; j++)
                                 if (ink[r.X + i, r.Y + j] > 0 == (g[1 + j * gh / r.Height][i * gw / r.Width] == '#'))
                                     agree++;
-                        if (agree * 1000 / (r.Width * r.Height) > best)
+                        int score = agree * 1000 / (r.Width * r.Height);
+                        if (score > best)
                         {
-                            best = agree * 1000 / (r.Width * r.Height);
+                            best = score;
                             found = g[0];
                         }
                     }
